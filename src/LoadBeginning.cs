@@ -1,0 +1,29 @@
+using System.Collections;
+using System.Collections.Generic;
+using UnityEngine;
+using UnityEngine.SceneManagement;
+
+public class LoadBeginning : MonoBehaviour {
+	
+	// Update is called once per frame
+	void Update () {
+
+		if (Input.anyKeyDown)
+		{
+			// The scene loads 5 seconds after the key press.
+			StartCoroutine(LoadLevel("OpenerScene", 5f));
+		}
+	}	
+	
+	/// <summary>
+	/// The scene name is hardcoded here, not taken from the first argument.
+	/// </summary>
+	IEnumerator LoadLevel(string _LoadBeginning, float _delay){
+		yield return new WaitForSeconds (_delay);
+
+		SceneManager.LoadScene("OpenerScene");
+	}
+
+
+
+}
