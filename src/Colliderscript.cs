@@ -21,7 +21,7 @@ public class Colliderscript : MonoBehaviour
     // Use this for initialization
     void Start () {
 
-        AudioClip audioClip = GetComponent<AudioClip>();
+        AudioClip audioClip = GetComponent<AudioSource>().clip;
 
     }
 

@@ -13,7 +13,7 @@ public class TremorSoundController : MonoBehaviour
         GetComponent<AudioSource>().clip = tremor;
     }
 
-    void OnCollisionEnter ()
+    void OnCollisionEnter2D ()
     {
         // Play restarts the clip from the start on each contact.
         GetComponent<AudioSource>().Play();

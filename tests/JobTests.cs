@@ -248,7 +248,7 @@ public class JobTests
 		Assert.False (source.playOnAwake);
 		Assert.Same (tremor.tremor, source.clip);
 		Assert.False (source.isPlaying);
-		rock.SendMessage ("OnCollisionEnter");
+		rock.SendMessage ("OnCollisionEnter2D", new Collision2D { gameObject = new GameObject ("bipolargamehead_01") });
 		Assert.True (source.isPlaying);
 	}
 
