@@ -17,14 +17,14 @@ public class Loadhotdog : MonoBehaviour {
 		{
 			// The scene loads 5 seconds after the key press, giving the current scene time to play
 			// on.
-			StartCoroutine(LoadPsychW("BPHotdoglevel", 5f));
+			StartCoroutine(LoadLevel("BPHotdoglevel", 5f));
 		}
 	}	
 	
 	/// <summary>
 	/// The scene name is hardcoded here, not taken from the first argument.
 	/// </summary>
-	IEnumerator LoadPsychW(string _LoadPsychW, float _delay){
+	IEnumerator LoadLevel(string _LoadPsychW, float _delay){
 		yield return new WaitForSeconds (_delay);
 
 		SceneManager.LoadScene("BPHotdoglevel");
