@@ -18,7 +18,7 @@ public class LoadBeginning : MonoBehaviour {
 	/// <summary>
 	/// The scene name is hardcoded here, not taken from the first argument.
 	/// </summary>
-	IEnumerator LoadLevel(string _LoadBeginning, float _delay){
+	IEnumerator LoadLevel(string _sceneName, float _delay){
 		yield return new WaitForSeconds (_delay);
 
 		SceneManager.LoadScene("OpenerScene");

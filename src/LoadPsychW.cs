@@ -18,7 +18,7 @@ public class LoadPsychW : MonoBehaviour {
 	/// <summary>
 	/// The scene name is hardcoded here, not taken from the first argument.
 	/// </summary>
-	IEnumerator LoadLevel(string _LoadPsychW, float _delay){
+	IEnumerator LoadLevel(string _sceneName, float _delay){
 		yield return new WaitForSeconds (_delay);
 
 		SceneManager.LoadScene("BipolarGame2020");

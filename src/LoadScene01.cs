@@ -24,7 +24,7 @@ public class LoadScene01 : MonoBehaviour {
 	/// <summary>
 	/// The scene name is hardcoded here, not taken from the first argument.
 	/// </summary>
-	IEnumerator LoadLevel(string _LoadScene01, float _delay){
+	IEnumerator LoadLevel(string _sceneName, float _delay){
 		yield return new WaitForSeconds (_delay);
 
 		SceneManager.LoadScene("BPGame");
